@@ -42,8 +42,8 @@ public class scoreHolder : MonoBehaviour {
 	
 	void Time(){
 			
-			// Counting pauses only while build index 3 is active, whatever finalSceneIndex holds.
-			if(SceneManager.GetActiveScene().buildIndex!=3){
+			// Counting pauses while the final scene is active.
+			if(SceneManager.GetActiveScene().buildIndex!=finalSceneIndex){
 			seconds++;
 			
 			if(seconds>=60){
@@ -57,13 +57,13 @@ public class scoreHolder : MonoBehaviour {
 			
 			seconds--;
 
-			// The round ends when the time drops to 0:01, e.g. 0:02 ticks down and loads.
-			if(minutes<=0 && seconds <=1){
+			// The round ends when the time reaches 0:00.
+			if(minutes<=0 && seconds <=0){
 				CancelInvoke();
 				LoadFinalLevel();
 				
 				}
-			if(seconds<=0){
+			if(seconds<0){
 				seconds=59;
 				minutes--;
 			}

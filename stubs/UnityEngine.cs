@@ -51,10 +51,7 @@ namespace UnityEngine {
 			gameObject.components.Where(type.IsInstanceOfType).Concat(GameObject.scene.Where(g => g.transform.parent == transform && (includeInactive || g.activeInHierarchy))
 				.SelectMany(g => g.transform.GetComponentsInChildren(type, includeInactive))).ToArray();
 	}
-	public class Transform : Component {
-		public Transform parent;
-		public Quaternion rotation;
-	}
+	public class Transform : Component { public Transform parent; public Quaternion rotation; }
 	public class Behaviour : Component { public bool enabled = true; }
 	public class MonoBehaviour : Behaviour {
 		static float now;
@@ -66,17 +63,16 @@ namespace UnityEngine {
 		// A frame: Start once, Update, then the invokes due, of each enabled behaviour of an active object.
 		public static void Step(float seconds) {
 			now += seconds;
-			foreach (GameObject g in GameObject.scene.Where(g => g.activeInHierarchy))
-				foreach (MonoBehaviour b in g.components.OfType<MonoBehaviour>().Where(b => b.enabled)) {
-					if (!b.started) b.Call("Start");
-					b.started = true;
-					b.Call("Update");
-					foreach (var (method, due, rate) in b.invokes.ToList())
-						if (due <= now && b.invokes.Remove((method, due, rate))) {
-							b.invokes.Add((method, due + rate, rate));
-							b.Call(method);
-						}
-				}
+			foreach (MonoBehaviour b in GameObject.scene.Where(g => g.activeInHierarchy).SelectMany(g => g.components.OfType<MonoBehaviour>()).Where(b => b.enabled)) {
+				if (!b.started) b.Call("Start");
+				b.started = true;
+				b.Call("Update");
+				foreach (var (method, due, rate) in b.invokes.ToList())
+					if (due <= now && b.invokes.Remove((method, due, rate))) {
+						b.invokes.Add((method, due + rate, rate));
+						b.Call(method);
+					}
+			}
 			Input.down = null;
 		}
 	}

@@ -40,4 +40,18 @@ public class Tests {
 		panel.SetActive(false);
 		Assert.NotNull(GameObject.Find("Panel2"));
 	}
+	[Fact]
+	public void CountdownShowsEverySecondToZero() {
+		Assert.Matches("\\| 0:00 \\|.*\\| 3 \\|", Play("\n\n\n", "0", "2"));
+		Assert.Contains("| 1:00 |", Play("\n\n", "1", "1"));
+	}
+	[Fact]
+	public void ClockPausesInFinalScene() {
+		Play("\n");
+		scoreHolder holder = GameObject.Find("ScoreCanvas").GetComponent<scoreHolder>();
+		holder.finalSceneIndex = 2;
+		Input.Press(KeyCode.T);
+		MonoBehaviour.Step(1);
+		Assert.Equal(1, holder.seconds);
+	}
 }
