@@ -47,9 +47,9 @@ namespace UnityEngine {
 		public GameObject gameObject;
 		public Transform transform => gameObject.transform;
 		public T GetComponent<T>() => gameObject.GetComponent<T>();
-		public Component[] GetComponentsInChildren(Type type, bool includeInactive) =>
-			gameObject.components.Where(type.IsInstanceOfType).Concat(GameObject.scene.Where(g => g.transform.parent == transform && (includeInactive || g.activeInHierarchy))
-				.SelectMany(g => g.transform.GetComponentsInChildren(type, includeInactive))).ToArray();
+		public T[] GetComponentsInChildren<T>(bool includeInactive) =>
+			gameObject.components.OfType<T>().Concat(GameObject.scene.Where(g => g.transform.parent == transform && (includeInactive || g.activeInHierarchy))
+				.SelectMany(g => g.transform.GetComponentsInChildren<T>(includeInactive))).ToArray();
 	}
 	public class Transform : Component { public Transform parent; public Quaternion rotation; }
 	public class Behaviour : Component { public bool enabled = true; }
