@@ -27,7 +27,7 @@ public class scoreHolder : MonoBehaviour {
 	// Use this for initialization
 	void Start () {
 		// Kept across scene loads so score and time reach the final scene.
-		DontDestroyOnLoad(this.gameObject);
+		DontDestroyOnLoad(gameObject);
 		
 		if(useTimeLimit){
 			minutes = timeLimitMinutes;
@@ -35,12 +35,12 @@ public class scoreHolder : MonoBehaviour {
 			// Both timers tick once per second, starting one second in.
 			InvokeRepeating("DecrementTime",1,1);
 		}else
-			InvokeRepeating("Time",1,1);
+			InvokeRepeating("IncrementTime",1,1);
 			
 			
 	}
 	
-	void Time(){
+	void IncrementTime(){
 			
 			// Counting pauses while the final scene is active.
 			if(SceneManager.GetActiveScene().buildIndex!=finalSceneIndex){
