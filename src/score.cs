@@ -5,7 +5,7 @@ public class score : MonoBehaviour {
 
 	// Use this for initialization
 	void Start () {
-		//find and assign the score cavans automatically
+		//find and assign the score canvas automatically
 			if(scoreCanvas == null)
 				scoreCanvas = GameObject.Find("ScoreCanvas");
 	

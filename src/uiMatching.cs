@@ -19,7 +19,7 @@ public class uiMatching : MonoBehaviour {
 	
 	void OnDisable()
 	{
-		if(disablePartnerOnDisable==true)
+		if(disablePartnerOnDisable)
 		partnerUI.SetActive(false);
 
 	}
